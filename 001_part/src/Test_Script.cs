@@ -551,7 +551,7 @@ public class Test_Script : MonoBehaviour
 						TTSManager.SetSpeechRate(_speechRate);
 						// Each request gets a new id ("speech_1", "speech_2", ...), which the
 						// plugin hands back to OnSpeechCompleted.
-						TTSManager.Speak(phrases[current_correct_phrase], false, TTSManager.STREAM.MUSIC, 1, 0, this.name, "OnSpeechCompleted", "speech_" + (_speechId += 1));
+						TTSManager.Speak(phrases[current_correct_phrase], false, TTSManager.STREAM.Music, 1, 0, this.name, "OnSpeechCompleted", "speech_" + (_speechId += 1));
 					} catch (Exception e) {
 					}
 				}
@@ -565,7 +565,7 @@ public class Test_Script : MonoBehaviour
 				                       Screen.width/7), "question") && GetComponent<AudioSource>().isPlaying == false)
 				{
 					try {
-						TTSManager.Speak(en_sentences[current_correct_phrase], false, TTSManager.STREAM.MUSIC, 1, 0, this.name, "OnSpeechCompleted", "speech_" + (_speechId += 1));
+						TTSManager.Speak(en_sentences[current_correct_phrase], false, TTSManager.STREAM.Music, 1, 0, this.name, "OnSpeechCompleted", "speech_" + (_speechId += 1));
 					} catch (Exception e) {
 					}
 				}
@@ -657,11 +657,11 @@ public class Test_Script : MonoBehaviour
 		
 		if (is_qa != true)
 		{
-			TTSManager.Speak(phrases[current_correct_phrase], false, TTSManager.STREAM.MUSIC, 1, 0, this.name, "OnSpeechCompleted", "speech_" + (_speechId += 1));
+			TTSManager.Speak(phrases[current_correct_phrase], false, TTSManager.STREAM.Music, 1, 0, this.name, "OnSpeechCompleted", "speech_" + (_speechId += 1));
 		}
 		else 
 		{
-			TTSManager.Speak(en_sentences[current_correct_phrase], false, TTSManager.STREAM.MUSIC, 1, 0, this.name, "OnSpeechCompleted", "speech_" + (_speechId += 1));
+			TTSManager.Speak(en_sentences[current_correct_phrase], false, TTSManager.STREAM.Music, 1, 0, this.name, "OnSpeechCompleted", "speech_" + (_speechId += 1));
 		}
 	}
 	
