@@ -59,4 +59,12 @@ public class Session
 	{
 		return Host.Drawn.Where(l => l.StartsWith(prefix)).Select(l => l.Substring(prefix.Length)).ToList();
 	}
+
+	/// <summary>
+	/// The lines of a text resource that the screens load.
+	/// </summary>
+	public static string[] Lines(string resource)
+	{
+		return File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", resource + ".txt")).Split('\n');
+	}
 }
