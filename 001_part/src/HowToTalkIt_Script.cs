@@ -353,14 +353,13 @@ public class HowToTalkIt_Script : MonoBehaviour
 			GUI.skin.button.fontSize = GUI.skin.button.fontSize - 15;
 			if (GUI.Button (new Rect (0, global_button_pos_y - Screen.width * 2 / 7 - Screen.width / 20, Screen.width / 2, Screen.width / 7), "VOCABULARY")) 
 			{					
-				// While offline, the connection notice is kept and no random entry is chosen, but
-				// Start_Speaking still runs.
+				// While offline, the connection notice is kept: no random entry is chosen and
+				// nothing is spoken.
 				if (input_sentence != need_connect_sentence)
 				{
 					random_voca ();
+					Start_Speaking ();
 				}
-
-				Start_Speaking ();
 			}
 			GUI.DrawTexture (new Rect (0, global_button_pos_y - Screen.width * 2 / 7 - Screen.width / 20, Screen.width / 2, Screen.width / 7), vocabulary);
 			
@@ -369,9 +368,8 @@ public class HowToTalkIt_Script : MonoBehaviour
 				if (input_sentence != need_connect_sentence)
 				{
 					random_phrase ();
+					Start_Speaking ();
 				}
-
-				Start_Speaking ();
 			}
 			GUI.DrawTexture (new Rect (Screen.width / 2, global_button_pos_y - Screen.width * 2 / 7 - Screen.width / 20, Screen.width / 2, Screen.width / 7), sentences);
 			
