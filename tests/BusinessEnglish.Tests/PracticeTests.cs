@@ -4,6 +4,21 @@ using Xunit;
 
 public class PracticeTests
 {
+	[Fact]
+	public void A_sentence_is_shown_then_spoken_and_next_gives_another()
+	{
+		Session user = new Session("Practice");
+		Assert.DoesNotContain("tts:", user.Do("click simple_sentences"));
+		string sentence = Session.Shown("box: ").Single();
+		Assert.Equal(new[] { sentence }, Session.Spoken(user.Do("wait 0.5")));
+		Assert.Equal(new[] { sentence }, Session.Spoken(user.Do("click SPEAK")));
+
+		user.Do("click NEXT");
+		string next = Session.Shown("box: ").Single();
+		Assert.NotEqual(sentence, next);
+		Assert.Equal(new[] { next }, Session.Spoken(user.Do("wait 0.5")));
+	}
+
 	[Theory]
 	[InlineData("simple_qa", "Text_Practice/Cat1/")]
 	[InlineData("advanced_qa", "Text_Practice/Cat2/")]

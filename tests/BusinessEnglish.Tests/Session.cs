@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -66,5 +67,28 @@ public class Session
 	public static string[] Lines(string resource)
 	{
 		return File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", resource + ".txt")).Split('\n');
+	}
+
+	/// <summary>
+	/// The screen's script in the scene loaded, and its fields and methods, private or not.
+	/// </summary>
+	public static MonoBehaviour Script(string scene)
+	{
+		return GameObject.Find(scene).GetComponent<MonoBehaviour>();
+	}
+
+	public static object Field(object script, string name)
+	{
+		return script.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(script);
+	}
+
+	public static void SetField(object script, string name, object value)
+	{
+		script.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(script, value);
+	}
+
+	public static void Call(object script, string name, params object[] args)
+	{
+		script.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(script, args);
 	}
 }

@@ -1,10 +1,31 @@
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
 public class SpeakFluentlyTests
 {
 	const string Prompt = "Touch INPUT button to type or paste your vocabulary or sentence first.";
+
+	[Fact]
+	public void A_random_entry_is_spoken_as_many_times_as_the_speak_button_says()
+	{
+		Session user = new Session("HowToTalkIt");
+		user.Do("click SPEAK FLUENTLY");
+		string[] vocas = (string[])Session.Field(Session.Script("HowToTalkIt"), "vocas");
+		string[] phrases = (string[])Session.Field(Session.Script("HowToTalkIt"), "phrases");
+
+		foreach ((string button, string[] list, int times) in new[] { ("VOCABULARY", vocas, 1), ("SENTENCES", phrases, 2), ("VOCABULARY", vocas, 3) })
+		{
+			string said = user.Do("click " + button);
+			string entry = Session.Shown("box: ")[0];
+			Assert.Contains(entry, list);
+			string[] turns = Regex.Matches(said, "^tts: speech_\\d+ (silence 600 ms|\"(.*)\" rate)", RegexOptions.Multiline).Select(m => m.Groups[1].Value).ToArray();
+			Assert.Equal(Enumerable.Repeat(new[] { "silence 600 ms", "\"" + entry + "\" rate" }, times).SelectMany(t => t), turns);
+			user.Do("click SPEAK_" + times);
+		}
+		Assert.Contains("SPEAK_1", Session.Shown("button: "));
+	}
 
 	[Fact]
 	public void Typed_text_is_spoken_the_chosen_number_of_times_at_the_scrollbar_rate()
@@ -26,5 +47,25 @@ public class SpeakFluentlyTests
 		user.Do("click INPUT", "type");
 		Assert.Contains(Prompt, Session.Shown("box: "));
 		Assert.DoesNotContain("tts:", user.Do("click SPEAK"));
+	}
+
+	[Fact]
+	public void Offline_the_connection_notice_is_shown_and_nothing_is_spoken()
+	{
+		Session user = new Session("HowToTalkIt");
+		user.Do("click SPEAK FLUENTLY", "offline");
+		Assert.StartsWith("Application can not speak without internet connection.", Session.Shown("box: ")[0]);
+		Assert.DoesNotContain("tts:", user.Do("click VOCABULARY", "click SENTENCES", "click SPEAK"));
+		user.Do("online");
+		Assert.Equal(Prompt, Session.Shown("box: ")[0]);
+	}
+
+	[Fact]
+	public void Request_feature_and_like_open_their_pages()
+	{
+		Session user = new Session("HowToTalkIt");
+		Assert.Contains("url: http://business-english.example/contact.html", user.Do("click REQUEST FEATURE"));
+		user.Do("click SPEAK FLUENTLY");
+		Assert.Contains("url: https://www.facebook.com/businessenglishpage", user.Do("click LIKE"));
 	}
 }
