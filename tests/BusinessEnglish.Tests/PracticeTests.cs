@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using Xunit;
 
@@ -24,12 +23,10 @@ public class PracticeTests
 	[InlineData("advanced_qa", "Text_Practice/Cat2/")]
 	public void A_question_and_its_answer_are_shown_and_spoken_on_demand(string mode, string folder)
 	{
-		string[] questions = Session.Lines(folder + "q");
-		string[] answers = Session.Lines(folder + "a");
 		Session user = new Session("Practice");
 		user.Do("click " + mode);
 		string question = Session.Shown("box: ")[0];
-		Assert.Equal(answers[Array.IndexOf(questions, question)], Session.Shown("box: ")[1]);
+		Assert.Equal(Session.AnswerTo(folder, question), Session.Shown("box: ")[1]);
 
 		Assert.Equal(new[] { question }, Session.Spoken(user.Do("click q")));
 		Assert.Equal(new[] { Session.Shown("box: ")[1] }, Session.Spoken(user.Do("click a")));
@@ -37,6 +34,6 @@ public class PracticeTests
 		user.Do("click NEXT");
 		string next = Session.Shown("box: ")[0];
 		Assert.NotEqual(question, next);
-		Assert.Equal(answers[Array.IndexOf(questions, next)], Session.Shown("box: ")[1]);
+		Assert.Equal(Session.AnswerTo(folder, next), Session.Shown("box: ")[1]);
 	}
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using Xunit;
 
@@ -32,11 +31,9 @@ public class QuizTests
 	[InlineData("advanced_qa", "Text/Cat2/")]
 	public void The_answer_to_the_question_spoken_scores(string mode, string folder)
 	{
-		string[] questions = Session.Lines(folder + "q");
-		string[] answers = Session.Lines(folder + "a");
 		Session user = new Session("Test");
 		string question = Session.Spoken(user.Do("click " + mode, "wait 1")).Single();
-		string answer = answers[Array.IndexOf(questions, question)];
+		string answer = Session.AnswerTo(folder, question);
 		string[] choices = Session.Shown("button: ").Take(4).ToArray();
 		Assert.Equal(4, choices.Distinct().Count());
 		Assert.Contains(answer, choices);

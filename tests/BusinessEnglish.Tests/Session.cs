@@ -62,11 +62,13 @@ public class Session
 	}
 
 	/// <summary>
-	/// The lines of a text resource that the screens load.
+	/// The answer on the same line of FOLDERa.txt as the question on FOLDERq.txt, the files the
+	/// screens load.
 	/// </summary>
-	public static string[] Lines(string resource)
+	public static string AnswerTo(string folder, string question)
 	{
-		return File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", resource + ".txt")).Split('\n');
+		string[] questions = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", folder + "q.txt")).Split('\n');
+		return File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", folder + "a.txt")).Split('\n')[Array.IndexOf(questions, question)];
 	}
 
 	/// <summary>
