@@ -38,14 +38,15 @@ public class HowToTalkIt_Script : MonoBehaviour
 	private string default_sentence = "Touch INPUT button to type or paste your vocabulary or sentence first.";
 	private string need_connect_sentence = "Application can not speak without internet connection.\n\nThanks for checking your internet connection first.";
 	private string input_sentence = string.Empty;
+	private string kept_sentence = string.Empty;
 	static int total_phrases = 35;
 	static int total_phrases_long = 30;
 	private int current_correct_phrase = 0;
 	/// <summary>
-	/// Evaluated once, when the component is created, from the screen height at that moment. For
-	/// example, a height of 1920 gives 1560.
+	/// Set at the start of each OnGUI pass from the screen height at that moment. For example, a
+	/// height of 1920 gives 1560.
 	/// </summary>
-	private float global_button_pos_y = (float) (Screen.height * 6.5 / 8);
+	private float global_button_pos_y;
 	private TouchScreenKeyboard keyboard;
 	private bool keyboard_called = false;
 	private int state = 0;
@@ -194,6 +195,7 @@ public class HowToTalkIt_Script : MonoBehaviour
 	
 	void OnGUI ()
 	{
+		global_button_pos_y = (float) (Screen.height * 6.5 / 8);
 		// Drawn first on every OnGUI pass so that everything after it appears on top.
 		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), BG);
 		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height / 5), title);
@@ -315,16 +317,19 @@ public class HowToTalkIt_Script : MonoBehaviour
 			GUI.skin.box.fontStyle = FontStyle.Normal;
 			GUI.skin.box.alignment = TextAnchor.MiddleCenter;
 			
-			// Checked on every pass. While offline, any text is replaced by the connection notice.
-			// When the connection returns, only that notice is swapped back to the default text,
-			// so the user's own text is not kept.
+			// Checked on every pass. While offline, the text is kept aside and the connection
+			// notice shown; when the connection returns, the kept text comes back.
 			if (Application.internetReachability == NetworkReachability.NotReachable)
 			{
+				if (input_sentence != need_connect_sentence)
+				{
+					kept_sentence = input_sentence;
+				}
 				input_sentence = need_connect_sentence;
 			}
 			else if (input_sentence == need_connect_sentence)
 			{
-				input_sentence = default_sentence;
+				input_sentence = kept_sentence;
 			}
 			
 			GUI.Box (new Rect (Screen.width / 20, Screen.height / 5, Screen.width - 2 * Screen.width / 20, Screen.height * 3 / 8 - Screen.height / 16), input_sentence);

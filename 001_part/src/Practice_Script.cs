@@ -8,10 +8,10 @@ public class Practice_Script : MonoBehaviour {
 	Texture BG, title;
 	public GUISkin FB_Skin, Normal_Skin;
 	/// <summary>
-	/// Evaluated once, when the component is created, so later changes to the screen height do not
-	/// move the button row. At 1920 pixels high this is 1560.
+	/// Set at the start of each OnGUI pass, so changes to the screen height move the button row.
+	/// At 1920 pixels high this is 1560.
 	/// </summary>
-	private float global_button_pos_y = (float)((float)Screen.height * 6.5/8);
+	private float global_button_pos_y;
 	
 	Texture next, q, a, speak, stop, simple_sentences, advanced_sentences, simple_qa, advanced_qa, speech_rate;
 	
@@ -32,13 +32,13 @@ public class Practice_Script : MonoBehaviour {
 	
 	/// <summary>
 	/// Each line of the resource becomes one sentence, matched to the answer file by index. A
-	/// trailing newline adds an empty final entry, and a missing resource makes allq null.
+	/// trailing newline is dropped first, and a missing resource makes allq null.
 	/// </summary>
 	public void ReadFile_en(string filename){
 		
 		TextAsset allq = Resources.Load(filename) as TextAsset;
 		Debug.Log("en_sentences all = " + allq.text);
-		en_sentences =  allq.text.Split ('\n'). ToList ();	
+		en_sentences =  allq.text.TrimEnd ('\n').Split ('\n'). ToList ();	
 		Debug.Log("en_sentences.Count = " + en_sentences.Count.ToString());
 	}
 	
@@ -46,7 +46,7 @@ public class Practice_Script : MonoBehaviour {
 		
 		TextAsset alla = Resources.Load(filename) as TextAsset;
 		Debug.Log("lang2_sentences all = " + alla.text);
-		lang2_sentences =   alla.text.Split ('\n'). ToList ();	
+		lang2_sentences =   alla.text.TrimEnd ('\n').Split ('\n'). ToList ();	
 		Debug.Log("lang2_sentences.Count = " + lang2_sentences.Count.ToString());		
 	}
 	
@@ -195,6 +195,7 @@ public class Practice_Script : MonoBehaviour {
 	}
 	
 	void OnGUI(){
+		global_button_pos_y = (float)((float)Screen.height * 6.5/8);
 		
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), BG );
 		

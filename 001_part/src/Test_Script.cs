@@ -11,14 +11,14 @@ public class Test_Script : MonoBehaviour
 	public List<string> lang2_sentences;
 
 	/// <summary>
-	/// Splits on '\n' only. A trailing newline yields an empty last entry, and any '\r' stays on
+	/// Splits on '\n' only, after a trailing newline is dropped; any '\r' stays on
 	/// the lines. Resources.Load returns null for a missing asset, and the next line then throws.
 	/// </summary>
 	public void ReadFile_en(string filename)
 	{
 		TextAsset textFile = (TextAsset)Resources.Load (filename);
 		Debug.Log ("en_sentences all = " + textFile.text);
-		en_sentences = textFile.text.Split ('\n').ToList ();
+		en_sentences = textFile.text.TrimEnd ('\n').Split ('\n').ToList ();
 		Debug.Log ("en_sentences.Count = " + en_sentences.Count.ToString());
 	}
 
@@ -26,7 +26,7 @@ public class Test_Script : MonoBehaviour
 	{
 		TextAsset textFile = (TextAsset)Resources.Load (filename);
 		Debug.Log ("lang2_sentences all = " + textFile.text);
-		lang2_sentences = textFile.text.Split ('\n').ToList ();
+		lang2_sentences = textFile.text.TrimEnd ('\n').Split ('\n').ToList ();
 		Debug.Log ("lang2_sentences.Count = " + lang2_sentences.Count.ToString());
 	}
 
@@ -65,7 +65,7 @@ public class Test_Script : MonoBehaviour
 	/// </summary>
 	private int temp_index;
 	
-	private float 	global_button_pos_y = (float)( (Screen.height * 6.5 / 8 ) );
+	private float 	global_button_pos_y;
 	private Vector2 scrollPosition = Vector2.zero;
 	
 	private bool 	success;
@@ -209,6 +209,7 @@ public class Test_Script : MonoBehaviour
 
 	void OnGUI ()
 	{
+		global_button_pos_y = (float)( (Screen.height * 6.5 / 8 ) );
 		// BG
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), BG);
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height/5), title);

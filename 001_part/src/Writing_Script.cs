@@ -25,6 +25,7 @@ public class Writing_Script : MonoBehaviour {
 	string		default_sentence	= "Your sentence will be here.";
 	string		need_connect_sentence	= "Application can not speak without internet connection.\n\nThanks for checking your internet connection first.";
 	string		input_sentence		= string.Empty;
+	string		kept_sentence		= string.Empty;
 	
 	TouchScreenKeyboard	keyboard;
 	bool		keyboard_called;
@@ -32,10 +33,10 @@ public class Writing_Script : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Field initializer reads Screen.height once when the component is created; a later resolution
-	/// or orientation change does not move the button row.
+	/// Read from Screen.height at the start of each OnGUI pass, so a resolution or orientation
+	/// change moves the button row.
 	/// </summary>
-	float		global_button_pos_y = Screen.height * 6.5f / 8;
+	float		global_button_pos_y;
 	
 	int			state;
 	Vector2		scrollPosition = Vector2.zero;
@@ -174,6 +175,7 @@ public class Writing_Script : MonoBehaviour {
 	}
 
 	void OnGUI () {
+		global_button_pos_y = Screen.height * 6.5f / 8;
 		GUI.DrawTexture( new Rect( 0, 0, Screen.width, Screen.height ), BG );
 		GUI.DrawTexture( new Rect( 0, 0, Screen.width, Screen.height/5 ), title );
 
@@ -283,14 +285,13 @@ public class Writing_Script : MonoBehaviour {
 			GUI.skin.box.fontStyle			= FontStyle.Normal;
 			GUI.skin.box.alignment			= TextAnchor.MiddleCenter;
 
-			// Runs every frame while offline and overwrites whatever the learner typed with the
-			// connection notice; when the connection returns it is swapped back to the
-			// placeholder, so the typed text is not restored.
+			// Runs every frame while offline: what the learner typed is kept aside and the
+			// connection notice shown; when the connection returns the typed text comes back.
 			if (Application.internetReachability == NetworkReachability.NotReachable)
-			{	input_sentence = need_connect_sentence; }
+			{	if (input_sentence != need_connect_sentence) {	kept_sentence = input_sentence;	}	input_sentence = need_connect_sentence; }
 			else
 			if (input_sentence == need_connect_sentence)
-			{	input_sentence = default_sentence;	}
+			{	input_sentence = kept_sentence;	}
 
 
 

@@ -53,11 +53,11 @@ public class SpeakFluentlyTests
 	public void Offline_the_connection_notice_is_shown_and_nothing_is_spoken()
 	{
 		Session user = new Session("HowToTalkIt");
-		user.Do("click SPEAK FLUENTLY", "offline");
+		user.Do("click SPEAK FLUENTLY", "click INPUT", "type Good morning", "offline");
 		Assert.StartsWith("Application can not speak without internet connection.", Session.Shown("box: ")[0]);
 		Assert.DoesNotContain("tts:", user.Do("click VOCABULARY", "click SENTENCES", "click SPEAK"));
 		user.Do("online");
-		Assert.Equal(Prompt, Session.Shown("box: ")[0]);
+		Assert.Equal("Good morning", Session.Shown("box: ")[0]);
 	}
 
 	[Fact]

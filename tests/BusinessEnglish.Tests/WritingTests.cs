@@ -41,7 +41,8 @@ public class WritingTests
 		Assert.StartsWith("YOUR SENTENCE\nApplication can not speak without internet connection.", Session.Shown("box: ")[1]);
 		Assert.DoesNotContain("tts:", user.Do("click SPEAK"));
 		user.Do("online");
-		Assert.Equal("YOUR SENTENCE\nYour sentence will be here.", Session.Shown("box: ")[1]);
+		Assert.Equal("YOUR SENTENCE\nHello", Session.Shown("box: ")[1]);
+		Assert.Contains("CHECK", Session.Shown("button: "));
 	}
 
 	[Fact]
