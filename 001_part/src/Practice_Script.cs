@@ -195,7 +195,7 @@ public class Practice_Script : MonoBehaviour {
 	}
 	
 	void OnGUI(){
-		global_button_pos_y = (float)((float)Screen.height * 6.5/8);
+		global_button_pos_y = (float)(Screen.height * 6.5/8);
 		
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), BG );
 		
@@ -231,8 +231,8 @@ public class Practice_Script : MonoBehaviour {
 				+ "Touch 'STOP' button or use 'Back key' at any time to stop practising and go back to Main Menu.";
 				
 				GUI.skin.box.normal.textColor = Color.white;
-				GUI.skin.box.fontStyle = (FontStyle)0;
-				GUI.skin.box.alignment = (TextAnchor)4;
+				GUI.skin.box.fontStyle = FontStyle.Normal;
+				GUI.skin.box.alignment = TextAnchor.MiddleCenter;
 				
 				GUI.skin.verticalScrollbar.fixedWidth = vertical_scroller_thickness;
 				GUI.skin.verticalScrollbarThumb.fixedWidth = vertical_scroller_thickness;
@@ -355,8 +355,8 @@ public class Practice_Script : MonoBehaviour {
 			if(are_long_sentences){GUI.skin.box.fontSize = GUI.skin.box.fontSize - 5;}
 			
 			GUI.skin.box.normal.textColor = Color.white;
-			GUI.skin.box.fontStyle = (FontStyle)0;
-			GUI.skin.box.alignment = (TextAnchor)4;
+			GUI.skin.box.fontStyle = FontStyle.Normal;
+			GUI.skin.box.alignment = TextAnchor.MiddleCenter;
 			
 			if(!is_qa){
 				GUI.Box(new Rect(Screen.width/20, Screen.height*3/8, Screen.width - 2*Screen.width/20, Screen.height/4), phrases[current_correct_phrase]);
@@ -374,7 +374,7 @@ public class Practice_Script : MonoBehaviour {
 			// The arguments are value, thumb size 0.05, left value 0.6 and right value 1. The
 			// thumb's start therefore stays between 0.6 and 0.95, which bounds the rate passed to
 			// SetSpeechRate.
-			_speechRate = (float)GUI.HorizontalScrollbar(new Rect(Screen.width/20, global_button_pos_y - Screen.height/16 + Screen.height/64, Screen.width - 2*Screen.width/20, Screen.height/32), _speechRate, 0.05f, 0.6f, 1);
+			_speechRate = GUI.HorizontalScrollbar(new Rect(Screen.width/20, global_button_pos_y - Screen.height/16 + Screen.height/64, Screen.width - 2*Screen.width/20, Screen.height/32), _speechRate, 0.05f, 0.6f, 1);
 			
 				origin_font_size = GUI.skin.button.fontSize;
 				GUI.skin.button.fontSize = 40;
