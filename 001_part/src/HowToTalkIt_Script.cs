@@ -521,7 +521,7 @@ public class HowToTalkIt_Script : MonoBehaviour
 		{
 			if (TTSManager.IsLanguageAvailable(new TTSManager.Locale("English", "en")))
 			{
-				var ret = TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
+				TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
 			}
 		}
 		catch(Exception ex)
@@ -560,7 +560,7 @@ public class HowToTalkIt_Script : MonoBehaviour
 	/// </summary>
 	void load_data_voca ()
 	{
-		string[] voca = new string[] {
+		vocas = new string[] {
 			"financial reports",
 			"budget",
 			"Strict policy",
@@ -735,12 +735,11 @@ public class HowToTalkIt_Script : MonoBehaviour
 			"A bit later",
 			"Specific"
 		};
-		vocas = voca;
 	}
 	
 	void load_data_phrase ()
 	{
-		string[] phrase = new string[] {
+		phrases = new string[] {
 			"Have you completed the financial reports?",
 			"She asked me if your expense report is ready.",
 			"Did you have a chance to review the draft of my report?",
@@ -819,6 +818,5 @@ public class HowToTalkIt_Script : MonoBehaviour
 			"We have the largest distribution channel.",
 			"You'll receive an additional 25 percent off the price."
 		};
-		phrases = phrase;
 	}
 }

@@ -273,7 +273,7 @@ public class Practice_Script : MonoBehaviour {
 					// otherwise the engine keeps its current language.
 					try{
 						if(TTSManager.IsLanguageAvailable(new TTSManager.Locale("English", "en"))){
-							var success = TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
+							TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
 						}
 					}
 					catch(Exception ex){
@@ -289,7 +289,7 @@ public class Practice_Script : MonoBehaviour {
 				if(GUI.Button(new Rect(Screen.width/40, Screen.height*6/8 + Screen.width/40, Screen.width/2 - Screen.width/20, Screen.height/8 - Screen.width/20), advanced_sentences)){
 					try{
 						if(TTSManager.IsLanguageAvailable(new TTSManager.Locale("English", "en"))){
-							var success = TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
+							TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
 						}
 					}
 					catch(Exception ex){
@@ -304,7 +304,7 @@ public class Practice_Script : MonoBehaviour {
 					
 					try{
 						if(TTSManager.IsLanguageAvailable(new TTSManager.Locale("English", "en"))){
-							var success = TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
+							TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
 						}
 					}
 					catch(Exception ex){
@@ -322,7 +322,7 @@ public class Practice_Script : MonoBehaviour {
 				if(GUI.Button(new Rect(Screen.width/2 + Screen.width/40, Screen.height*6/8 + Screen.width/40, Screen.width/2 - Screen.width/20, Screen.height/8 - Screen.width/20), advanced_qa)){
 					try{
 						if(TTSManager.IsLanguageAvailable(new TTSManager.Locale("English", "en"))){
-							var success = TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
+							TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
 						}
 					}
 					catch(Exception ex){
@@ -638,10 +638,7 @@ public class Practice_Script : MonoBehaviour {
 		temp[87] = "We have the largest DISTRIBUTION CHANNEL.";
 		temp[88] = "You will receive an ADDITIONAL 25 percent off the price.";
 		
-		// The freshly allocated array is replaced at once by temp, so phrases ends up referencing
-		// temp itself.
 		if(temp.Length == total_phrases ){
-			phrases = new string[total_phrases];
 			phrases = temp;
 		}
 	}
@@ -736,7 +733,6 @@ public class Practice_Script : MonoBehaviour {
 		
 		
 		if(temp.Length == total_phrases_long){
-			phrases = new string[total_phrases_long];
 			phrases = temp;
 		}
 	}

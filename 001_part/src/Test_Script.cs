@@ -222,9 +222,7 @@ public class Test_Script : MonoBehaviour
 			// 78 px.
 			int scrollbar_width = 35 * Screen.width / 480;
 			
-			string test_info = string.Empty;
-
-			test_info = "INFORMATION\n\n" + "We provide 2 test modes in this part.\n\n" +
+			string test_info = "INFORMATION\n\n" + "We provide 2 test modes in this part.\n\n" +
 						"TEST MODE 1\n" +
 						"Test listening and understanding sentences.\n\n" +
 						"Select '" + "SIMPLE SENTENCES" + "' to start testing with simple sentences.\n\n" +
@@ -798,9 +796,7 @@ public class Test_Script : MonoBehaviour
 
 	private void load_data()	// SIMPLE SENTENCES
 	{
-		string[] data = new string[89];
-		
-		data = new string[]{"Have you completed the financial reports?",
+		string[] data = new string[]{"Have you completed the financial reports?",
 			"Ask Jenny to help you finish the technical reports.",
 			"You can use the computer in my office.",
 			"I realized that some hotel receipts were missing.",
@@ -904,7 +900,6 @@ public class Test_Script : MonoBehaviour
 		if (data.Length == total_phrases) 
 		{
 			#region Fill
-			phrases = new string[total_phrases];
 			phrases = data;
 			#endregion
 			
@@ -913,9 +908,7 @@ public class Test_Script : MonoBehaviour
 	
 	private void load_data_long() // ADVANCED SENTENCES
 	{
-		string[] data = new string[79];
-		
-		data = new string[]{
+		string[] data = new string[]{
 			"I have to determine next year's budget before my important meeting with the director.",
 			"I was going to submit the report this morning, but I realized that some receipts were missing.",
 			"Did you have a chance to review my report I sent you last night about the construction budget?",
@@ -1017,7 +1010,6 @@ public class Test_Script : MonoBehaviour
 		if (data.Length == total_phrases_long) 
 		{
 			#region Fill
-			phrases = new string[total_phrases_long];
 			phrases = data;
 			#endregion
 			

@@ -515,7 +515,7 @@ public class Writing_Script : MonoBehaviour {
 	}
 	
 	void load_data_voca () {
-	string[] _vocas = {
+	vocas = new string[] {
 			"financial reports",
 			"budget",
 			"Strict policy",
@@ -690,12 +690,10 @@ public class Writing_Script : MonoBehaviour {
 			"A bit later",
 			"Specific"
 		};
-		
-		vocas = _vocas;
 	}
 	
 	void load_data_phrase () {
-	string[] _phrases = {
+	phrases = new string[] {
 		"Have you completed the financial reports?",
 		"Ask Jenny to help you finish the technical reports.",
 		"You can use the computer in my office.",
@@ -786,8 +784,6 @@ public class Writing_Script : MonoBehaviour {
 		"We have the largest distribution channel.",
 		"You will receive an additional 25 percent off the price."
 		};
-	
-	phrases = _phrases;
 	}
 
 
