@@ -55,7 +55,7 @@ public class Writing_Script : MonoBehaviour {
 	/// vocas.Length instead.
 	/// </summary>
 	static	int		total_phrases = 35, total_phrases_long = 30;
-			int		randon_int;	
+			int		current_phrase;	
 	void Start () {
 		BG		= Resources.Load( "GUI/BG_5" ) as Texture;
 		title	= Resources.Load( "GUI/writing" ) as Texture;
@@ -185,7 +185,7 @@ public class Writing_Script : MonoBehaviour {
 			GUI.skin  = Normal_Skin;
 
 				int		_width = 35*Screen.width/480;
-				string	_title = "INFORMATION\n\nThis part will allow you to practice listening and writing essential sentences you have learned in all topics.\n\nTouch on button 'PRACTICE WRITING' below to start.\n\nTouch on button 'SPEAK' to listen current sentence, then touch on button 'INPUT' to write (type) the sentence you have listened.\n\nUse horizontal scrollbar to adjust speaking speed : \nleft = slow\nright = normal.\n\nIf you don't listen anything, there may be a feature disabled on your device. Don't worry, touch on button 'CONTACT US' to let us know. We are always happy to help you immediately.\n\nOnce you have written your sentence, touch 'CHECK' button to compare your written sentence with the one you have listened.\n\nTouch 'NEXT' button to switch to next sentence for practising.\n\nTouch 'STOP' button or use 'Back key' at any time to stop practising and go back to Main Menu.";
+				string	_information = "INFORMATION\n\nThis part will allow you to practice listening and writing essential sentences you have learned in all topics.\n\nTouch on button 'PRACTICE WRITING' below to start.\n\nTouch on button 'SPEAK' to listen current sentence, then touch on button 'INPUT' to write (type) the sentence you have listened.\n\nUse horizontal scrollbar to adjust speaking speed : \nleft = slow\nright = normal.\n\nIf you don't listen anything, there may be a feature disabled on your device. Don't worry, touch on button 'CONTACT US' to let us know. We are always happy to help you immediately.\n\nOnce you have written your sentence, touch 'CHECK' button to compare your written sentence with the one you have listened.\n\nTouch 'NEXT' button to switch to next sentence for practising.\n\nTouch 'STOP' button or use 'Back key' at any time to stop practising and go back to Main Menu.";
 
 				GUI.skin.box.normal.textColor	= Color.white;
 				GUI.skin.box.fontStyle			= FontStyle.Normal;
@@ -211,7 +211,7 @@ public class Writing_Script : MonoBehaviour {
 					if (Screen.height > 2300)
 					{	GUI.skin.box.fontSize		= GUI.skin.box.fontSize + 10;	}
 
-					GUILayout.Box( _title );
+					GUILayout.Box( _information );
 					
 				GUILayout.EndScrollView();
 				
@@ -308,7 +308,7 @@ public class Writing_Script : MonoBehaviour {
 			}			
 			else	// writing_state == 2 --> show correct phrase
 			{
-				GUI.Box( new Rect( Screen.width/20, Screen.height/4, Screen.width-2*Screen.width/20, Screen.height/4-Screen.height/40), "CORRECT SENTENCE\n" + phrases[randon_int] );
+				GUI.Box( new Rect( Screen.width/20, Screen.height/4, Screen.width-2*Screen.width/20, Screen.height/4-Screen.height/40), "CORRECT SENTENCE\n" + phrases[current_phrase] );
 			}
 			
 			
@@ -465,11 +465,11 @@ public class Writing_Script : MonoBehaviour {
 		// The rate is read from the slider each time a sentence starts, so moving the slider
 		// affects the next SPEAK or sentence, not the one already playing.
 		TTSManager.SetSpeechRate(_speechRate);
-		// Sentence is always phrases[randon_int], so random_phrase() must have run first;
+		// Sentence is always phrases[current_phrase], so random_phrase() must have run first;
 		// GoToAction, SKIP and NEXT all call it before this. Queue mode true means a SPEAK tap
 		// while speaking adds another utterance after the current one.
 		TTSManager.Speak(
-		phrases[randon_int],
+		phrases[current_phrase],
 		true, /* Queue Mode */
 		TTSManager.STREAM.Music,
 		1.0f, /* Volume */
@@ -507,10 +507,10 @@ public class Writing_Script : MonoBehaviour {
 	void random_phrase() {
 		// Random.Range with int bounds excludes the upper bound, so the result is 0..Length-1; an
 		// empty array would make the index invalid.
-		randon_int = Random.Range(0, phrases.Length);
+		current_phrase = Random.Range(0, phrases.Length);
 		
-		if (randon_int == phrases.Length) {
-			randon_int = phrases.Length - 1;
+		if (current_phrase == phrases.Length) {
+			current_phrase = phrases.Length - 1;
 		}
 	}
 	
