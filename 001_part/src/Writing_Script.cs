@@ -333,7 +333,7 @@ public class Writing_Script : MonoBehaviour {
 				_speechRate = GUI.HorizontalScrollbar( new Rect( Screen.width/20, global_button_pos_y - Screen.height/16 + Screen.height/64, Screen.width-2*Screen.width/20, Screen.height/32 ), _speechRate, 0.05f, 0.6f, 1.0f );
 
 				
-			// #1 : STOP button
+			// STOP button
 			origin_font_size = GUI.skin.button.fontSize;
 			
 			GUI.skin.button.fontSize = 40;
@@ -354,7 +354,7 @@ public class Writing_Script : MonoBehaviour {
 			
 			if (writing_state == 0)		// writing_state == 0 -> SKIP button
 			{
-				// #2 : SKIP button
+				// SKIP button
 				
 					if (GUI.Button( new Rect( Screen.width - Screen.width/4, global_button_pos_y, Screen.width/4, Screen.width/7), "SKIP" ))
 					{
